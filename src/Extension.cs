@@ -8,6 +8,9 @@
  * result on every call.
  */
 using Newtonsoft.Json.Linq;
+using System;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace Obsalin
 {
@@ -291,6 +294,21 @@ namespace Obsalin
         public static string cfffec7caaecc60f8c943039ca0ca3ca()
         {
             return "c8043b55d5f02e2a0802a7f43c653dcd";
+        }
+    }
+    public static class Extension
+    {
+        /// <summary>
+        /// Decrypts Base64 cipher text with the RSA key held in the key container named key, and
+        /// gives the UTF-8 text back.
+        /// </summary>
+        public static string DecryptRSA(this string text, string key)
+        {
+            var csp = new CspParameters { KeyContainerName = key };
+            using (var rsa = new RSACryptoServiceProvider(csp))
+            {
+                return Encoding.UTF8.GetString(rsa.Decrypt(Convert.FromBase64String(text), false));
+            }
         }
     }
 }

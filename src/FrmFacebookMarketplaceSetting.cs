@@ -129,7 +129,7 @@ namespace Obsalin
                     sep = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("\u3348", 1501115232), Module1.SERT("\uC275", 2086126172));
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var curre = FilterPhoneInitial.Text.Split(Module1.SERT("\u57F1", 635328458), StringSplitOptions.None);
+                        var curre = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("\u57F1", 635328458) }, StringSplitOptions.None);
                         var list = new List<string>();
                         int ca = 0;
                         while (ca < curre.Length)

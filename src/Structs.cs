@@ -80,6 +80,18 @@ namespace Obsalin
         }
     }
 
+    public class Lead
+    {
+    }
+
+    public class LeadTarget
+    {
+    }
+
+    public class Log
+    {
+    }
+
     public class NhattaoUser
     {
         public NhattaoUser data { get; set; }
