@@ -94,7 +94,7 @@ namespace Obsalin
 
     public class NhattaoUser
     {
-        public NhattaoUser data { get; set; }
+        public NhattaoUserData data { get; set; }
     }
 
     public class NhattaoUserData

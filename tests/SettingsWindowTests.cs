@@ -4,6 +4,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using Obsalin;
 using Xunit;
 
@@ -221,6 +222,23 @@ namespace MarketplaceLeads.Tests
             Assert.Equal("84", StringHelper.GetBetween("(84) 9 (1)", "(", ")"));
             Assert.Equal("", StringHelper.GetBetween("84) 9", "(", ")"));
             Assert.Equal("", StringHelper.GetBetween("(84 9", "(", ")"));
+        }
+
+        [Fact]
+        public void UserRecordKeepsItsFields()
+        {
+            var json = @"{""data"": {""id"": 7, ""name"": ""Lan"", ""phone"": ""0912345678"", ""locations"": [1, ""x""],
+                ""images"": [{""id"": 1, ""url"": ""a.jpg""}, {""external_id"": ""007"", ""height"": 480, ""id"": 3000000000, ""url"": ""b.jpg""}],
+                ""showroom_address"": {""pincode"": ""070000"", ""city"": ""Hue"", ""latitude"": ""16.46""}}}";
+
+            var user = JsonConvert.DeserializeObject<NhattaoUser>(json);
+
+            Assert.Equal(7, user.data.id);
+            Assert.Equal("0912345678", user.data.phone);
+            Assert.Equal("007", user.data.images[1].external_id);
+            Assert.Equal(3000000000, user.data.images[1].id);
+            Assert.Equal("070000", user.data.showroom_address.Pincode);
+            Assert.Equal("Hue", user.data.showroom_address.city);
         }
     }
 }
