@@ -13,8 +13,6 @@ namespace Obsalin
         #region FrmFacebookMarketplaceSetting
         public FrmFacebookMarketplaceSetting(AppSession session)
         {
-            components = null;
-
             InitializeComponent();
 
             Session = session;
@@ -31,8 +29,6 @@ namespace Obsalin
 
             if (SdhInit)
                 SetFilterPhoneInitial();
-
-            return;
         }
 
         private void FrmFacebookMarketplaceSetting_Load(object sender, EventArgs e)
@@ -44,8 +40,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -146,7 +141,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"{Module1.SERT("\uFC7F\uFC49\uFC58\uFC6A\uFC45\uFC40\uFC58\uFC49\uFC5E\uFC7C\uFC44\uFC43\uFC42\uFC49\uFC65\uFC42\uFC45\uFC58\uFC45\uFC4D\uFC40\uFC16\uFC0C", 1048968236)}{ex.Message}", $"{Module1.SERT("\uE8B9\uE88E\uE88E\uE893\uE88E", 1762126076)}");
+                App.Debug($"{Module1.SERT("\uFC7F\uFC49\uFC58\uFC6A\uFC45\uFC40\uFC58\uFC49\uFC5E\uFC7C\uFC44\uFC43\uFC42\uFC49\uFC65\uFC42\uFC45\uFC58\uFC45\uFC4D\uFC40\uFC16\uFC0C", 1048968236)}{ex.Message}", Module1.SERT("\uE8B9\uE88E\uE88E\uE893\uE88E", 1762126076));
             }
 
             FilterPhoneInitialInfo.Text = $"{dummy}{Module1.SERT("\uD9FC\uD9F2", 1576851922)}{Sunny.UI.BaseConfig<CT>.Current.PhoneInitial}";
