@@ -109,9 +109,8 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string dummy = Module1.SERT("", 1320236995);
+            string initialsInfo = Module1.SERT("", 1320236995);
             string sep;
-            string ini;
 
             try
             {
@@ -124,18 +123,17 @@ namespace Obsalin
                     sep = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("\u3348", 1501115232), Module1.SERT("\uC275", 2086126172));
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var curre = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("\u57F1", 635328458) }, StringSplitOptions.None);
+                        var initials = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("\u57F1", 635328458) }, StringSplitOptions.None);
                         var list = new List<string>();
-                        int ca = 0;
-                        while (ca < curre.Length)
+                        int index = 0;
+                        while (index < initials.Length)
                         {
-                            ini = curre[ca];
-                            list.Add($"{sep}{ini}{Module1.SERT("\u83E0\u83E0", 31097752)}");
+                            list.Add($"{sep}{initials[index]}{Module1.SERT("\u83E0\u83E0", 31097752)}");
 
-                            ca += 1;
+                            index += 1;
                         }
 
-                        dummy = string.Join(Module1.SERT("\uB0EC\uB0E0", 1228058816), list);
+                        initialsInfo = string.Join(Module1.SERT("\uB0EC\uB0E0", 1228058816), list);
                     }
                 }
             }
@@ -144,7 +142,7 @@ namespace Obsalin
                 App.Debug($"{Module1.SERT("\uFC7F\uFC49\uFC58\uFC6A\uFC45\uFC40\uFC58\uFC49\uFC5E\uFC7C\uFC44\uFC43\uFC42\uFC49\uFC65\uFC42\uFC45\uFC58\uFC45\uFC4D\uFC40\uFC16\uFC0C", 1048968236)}{ex.Message}", Module1.SERT("\uE8B9\uE88E\uE88E\uE893\uE88E", 1762126076));
             }
 
-            FilterPhoneInitialInfo.Text = $"{dummy}{Module1.SERT("\uD9FC\uD9F2", 1576851922)}{Sunny.UI.BaseConfig<CT>.Current.PhoneInitial}";
+            FilterPhoneInitialInfo.Text = $"{initialsInfo}{Module1.SERT("\uD9FC\uD9F2", 1576851922)}{Sunny.UI.BaseConfig<CT>.Current.PhoneInitial}";
         }
 
         #endregion
