@@ -65,8 +65,8 @@ namespace Obsalin
 
         public AppSettings()
         {
-            PhoneFormat = global::Module1.SERT("", 2004503606);
-            FilterPhoneInitial = global::Module1.SERT("嬜", 979524388);
+            PhoneFormat = Module1.SERT("", 2004503606);
+            FilterPhoneInitial = Module1.SERT("嬜", 979524388);
             Username = "";
             Password = "";
             IsSaveOnlyHasPhone = false;
@@ -76,7 +76,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            FilterUrls = global::Module1.SERT("", 1806270533);
+            FilterUrls = Module1.SERT("", 1806270533);
         }
     }
 
